@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// At most one MasterWnd2 is open at a time. Opening another one closes the previous window.
 /// </summary>
-public class MasterWnd2 : BaseWnd
+public class MasterWnd2 : UIWindow
 {
     public const string strRoot = "PanelUI 1 Window";
 
@@ -15,7 +15,7 @@ public class MasterWnd2 : BaseWnd
     public Transform Block;
     private UISprite spMark;
 
-    public static void Create(string strPrefab, GameObject parent = null, object param = null, EventBlocker.EventBlockType blockType = EventBlocker.EventBlockType.Cancel)
+    public static void Create(string strPrefab, GameObject parent = null, object param = null, UIWindow.BlockType blockType = UIWindow.BlockType.Cancel)
     {
         MasterWnd2 currWnd = null;
         if (parent == null)
@@ -40,7 +40,7 @@ public class MasterWnd2 : BaseWnd
         });
     }
 
-    protected virtual void Init(EventBlocker.EventBlockType blockType = EventBlocker.EventBlockType.Cancel)
+    protected virtual void Init(UIWindow.BlockType blockType = UIWindow.BlockType.Cancel)
     {
         if (m_instance!=null)
         {

@@ -77,8 +77,8 @@ public class MyGrid : MonoBehaviour
 
 	public void ToRight()
 	{
-		// Lets m_iCurPage reach m_iTotalPage, one page past the last one.
-		if (m_iCurPage < m_iTotalPage)
+		// Stops at the last page.
+		if (m_iCurPage < m_iTotalPage - 1)
 		{
 			m_iCurPage++;
 			Move();
@@ -87,8 +87,8 @@ public class MyGrid : MonoBehaviour
 	
 	public void ToLeft()
 	{
-		// Never steps left from the last page.
-		if (m_iCurPage > 0 && m_iCurPage < m_iTotalPage-1)
+		// Stops at the first page.
+		if (m_iCurPage > 0)
 		{
 			m_iCurPage--;
 			Move();

@@ -136,4 +136,17 @@ public class UIWindow : MonoBehaviour
 		OnCloseSound();
 		OnCloseAnimation();
 	}
+
+	/// <summary>
+	/// Opens the popup prefab under parent (the UI root when null), in front of the master windows.
+	/// </summary>
+	public static T Create<T>(string strPrefab, GameObject parent = null) where T : UIWindow
+	{
+		if (parent == null) parent = GameObject.Find(MasterWnd2.strRoot);
+		GameObject go = NGUITools.AddChild(parent, (GameObject)Resources.Load("DynamicPrefabs/" + strPrefab));
+		go.transform.localPosition = new Vector3(0, 0, -40);
+		T wnd = go.GetComponent<T>();
+		wnd.OnOpen();
+		return wnd;
+	}
 }

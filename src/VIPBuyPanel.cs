@@ -33,14 +33,9 @@ public class VIPBuyPanel : MasterWnd {
     // Use this for initialization
     void Start () {
         RegisterButton();
+        // m_cSelectedVIP is set and shown only in the asynchronous item callbacks.
         LoadAllVipGrade();
 
-        // m_cSelectedVIP is set only in the asynchronous item callbacks, so it can still be null
-        // here.
-        ShowSelectedVipInfo(m_cSelectedVIP);
-
-        // Set after ShowSelectedVipInfo has run, so ClickOpenForSelf's early return has no effect
-        // on the first display.
         m_bOpenForSelf = true;
 
         CMD_G_MasterData stMaster = TownMain.GetMasterInfo();
@@ -77,11 +72,12 @@ public class VIPBuyPanel : MasterWnd {
             {
                 VIPItem item = go.GetComponent<VIPItem>();
                 GlobalMethod.RegistObjectMessage(go, base.gameObject, "ClickVIPItem", UIButtonMessage.Trigger.OnClick, true);
-                // The first item whose load finishes becomes the default selection.
+                // The first item whose load finishes becomes the default selection and is shown.
                 if (m_cSelectedVIP == null)
                 {
                     m_cSelectedVIP = item;
                     m_vipItemList.GetComponent<MarkControl>().SelectedOne(go.name);
+                    ShowSelectedVipInfo(item);
                 }
             });
         }

@@ -1,0 +1,5 @@
+public struct CMD_G_ItemData
+{
+    public int iID;
+    public int iCount;
+}

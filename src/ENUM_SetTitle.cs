@@ -1,0 +1,5 @@
+public enum ENUM_SetTitle
+{
+    EST_USE_NOW,
+    EST_CANCEL_NOW
+}

@@ -1,0 +1,6 @@
+public enum ENUM_UseTitleFail
+{
+    EUT_NOT_ACTIVE,
+    EUT_DATA_ERROR,
+    EUT_TO_TIME
+}

@@ -1,0 +1,4 @@
+public struct G_MasterTitle
+{
+    public byte[] cName;
+}

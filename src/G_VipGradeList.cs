@@ -1,0 +1,5 @@
+public struct G_VipGradeList
+{
+    public int iGradeNum;
+    public int[] iGradeList;
+}
