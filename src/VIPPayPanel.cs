@@ -14,7 +14,7 @@ public class VIPPayPanel : UIWindow
         VIPPayPanel wnd = Create<VIPPayPanel>("VIP/VIPPayPanel");
         G_VipType type = new G_VipType();
         ScriptInfo.GetVipTypeInfo(grade, ref type);
-        wnd.m_lbInfo.text = UILabelEx.Format("开通{0}需要{1}钻石", type.cName, -type.iDiamod);
+        wnd.m_lbInfo.text = UILabelEx.Format("开通{0}VIP需要{1}钻石", type.cName, -type.iDiamod);
         GlobalMethod.RegistObjectMessage(wnd.m_btConfirm, wnd.gameObject, "OnConfirm", UIButtonMessage.Trigger.OnClick, true);
     }
 
