@@ -44,10 +44,11 @@ public class NetConnection
 
     public static void Close()
     {
-        if (m_client != null)
+        TcpClient client = m_client;
+        m_client = null;
+        if (client != null)
         {
-            m_client.Close();
-            m_client = null;
+            client.Close();
         }
         m_received = new ConcurrentQueue<CMD_Net_Mes>();
     }
@@ -69,7 +70,11 @@ public class NetConnection
         }
         catch (Exception)
         {
-            Debug.Log("disconnected from the game server");
+            // A connection that Close ended goes quietly.
+            if (m_client == client)
+            {
+                Debug.Log("disconnected from the game server");
+            }
         }
     }
 

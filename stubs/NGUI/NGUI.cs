@@ -115,13 +115,11 @@ public class UITweener : MonoBehaviour
     void Update()
     {
         m_factor = duration > 0 ? m_factor + Time.deltaTime / duration : 1f;
-        OnUpdate(Mathf01(m_factor));
+        OnUpdate(System.Math.Min(m_factor, 1f));
         if (m_factor < 1f) return;
         enabled = false;
         if (onFinished != null) onFinished(this);
     }
-
-    static float Mathf01(float f) { return f < 0 ? 0 : f > 1 ? 1 : f; }
 }
 
 public class TweenScale : UITweener

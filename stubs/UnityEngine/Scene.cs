@@ -25,10 +25,10 @@ namespace UnityEngine
         internal static void Awake(MonoBehaviour b)
         {
             s_behaviours.Add(b);
-            Run(b, "Awake");
+            Call(b, "Awake");
         }
 
-        static void Run(MonoBehaviour b, string method)
+        static void Call(MonoBehaviour b, string method)
         {
             try { b.Call(method, null); }
             catch (Exception e) { Debug.LogError(e); }
@@ -41,14 +41,14 @@ namespace UnityEngine
             Time.time += dt;
             MonoBehaviour[] list = s_behaviours.ToArray();
             foreach (MonoBehaviour b in list)
-                if (b && !b.m_started && b.gameObject.activeInHierarchy) { b.m_started = true; Run(b, "Start"); }
+                if (b && !b.m_started && b.gameObject.activeInHierarchy) { b.m_started = true; Call(b, "Start"); }
             foreach (MonoBehaviour b in list)
-                if (b && b.m_started && b.enabled && b.gameObject.activeInHierarchy) Run(b, "Update");
+                if (b && b.m_started && b.enabled && b.gameObject.activeInHierarchy) Call(b, "Update");
             foreach (Tuple<float, MonoBehaviour, string> i in s_invokes.ToArray())
             {
                 if (i.Item1 > Time.time) continue;
                 s_invokes.Remove(i);
-                if (i.Item2) Run(i.Item2, i.Item3);
+                if (i.Item2) Call(i.Item2, i.Item3);
             }
             foreach (KeyValuePair<float, Object> d in s_destroys.ToArray())
             {
@@ -82,14 +82,14 @@ namespace UnityEngine
             if (go == null)
             {
                 Component c = (Component)obj;
-                if (c is MonoBehaviour) Run((MonoBehaviour)c, "OnDestroy");
+                if (c is MonoBehaviour) Call((MonoBehaviour)c, "OnDestroy");
                 c.m_destroyed = true;
                 c.gameObject.m_components.Remove(c);
                 return;
             }
             foreach (Transform t in go.transform.m_children.ToArray()) DestroyNow(t.gameObject);
             foreach (Component c in go.m_components)
-                if (c is MonoBehaviour) Run((MonoBehaviour)c, "OnDestroy");
+                if (c is MonoBehaviour) Call((MonoBehaviour)c, "OnDestroy");
             foreach (Component c in go.m_components) c.m_destroyed = true;
             go.m_destroyed = true;
             go.transform.parent = null;
