@@ -9,6 +9,7 @@ using UnityEngine;
 public class ScriptInfo
 {
     private static List<G_VipType> m_vipTypes;
+    private static Dictionary<int, string> m_titleNames;
 
     static List<string[]> LoadTable(string name)
     {
@@ -73,12 +74,18 @@ public class ScriptInfo
     /// </summary>
     public static void G_GetMasterTitle(int id, ref G_MasterTitle title)
     {
-        foreach (string[] row in LoadTable("MasterTitle"))
+        if (m_titleNames == null)
         {
-            if (int.Parse(row[0]) == id)
+            m_titleNames = new Dictionary<int, string>();
+            foreach (string[] row in LoadTable("MasterTitle"))
             {
-                title.cName = Encoding.UTF8.GetBytes(row[1]);
+                m_titleNames[int.Parse(row[0])] = row[1];
             }
+        }
+        string name;
+        if (m_titleNames.TryGetValue(id, out name))
+        {
+            title.cName = Encoding.UTF8.GetBytes(name);
         }
     }
 }

@@ -64,10 +64,15 @@ namespace UnityEngine
             return root;
         }
 
+        static readonly Dictionary<string, Type> s_types = new Dictionary<string, Type>();
+
         static Type FindType(string name)
         {
-            return AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => a.GetExportedTypes())
-                .First(t => t.Name == name && typeof(Component).IsAssignableFrom(t));
+            Type type;
+            if (!s_types.TryGetValue(name, out type))
+                s_types[name] = type = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => a.GetExportedTypes())
+                    .First(t => t.Name == name && typeof(Component).IsAssignableFrom(t));
+            return type;
         }
 
         static void Set(Component comp, string member, string text, List<Action<GameObject>> links)
