@@ -104,10 +104,11 @@ public class NetConnection
 
     public static void Register(CMD_GAME main, CMD_GAME sub, GameMsgHandler handler)
     {
+        long key = Key((int)main, (int)sub);
         List<GameMsgHandler> list;
-        if (!m_handlers.TryGetValue(Key((int)main, (int)sub), out list))
+        if (!m_handlers.TryGetValue(key, out list))
         {
-            m_handlers[Key((int)main, (int)sub)] = list = new List<GameMsgHandler>();
+            m_handlers[key] = list = new List<GameMsgHandler>();
         }
         list.Add(handler);
     }
