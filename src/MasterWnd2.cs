@@ -26,7 +26,6 @@ public class MasterWnd2 : UIWindow
         // Loading is asynchronous, so Create returns before the window exists.
         AssetBundleLoader.AddChild(parent, "DynamicPrefabs/" + strPrefab, param, (go) =>
         {
-            go.transform.localPosition = new Vector3(0, 0, -20);
             if (go != null)
             {
                 go.transform.localPosition = new Vector3(0, 0, -20);

@@ -68,10 +68,9 @@ public class MyGrid : MonoBehaviour
 						_fOldZ);
 			}
 
-			m_iCurPage = 0;
-
-			// The offset taken here becomes page 0. Move and Adjust measure from it.
-			m_StartPosition = this.transform.localPosition;
+			// The page shown stays; page 0's offset is measured back from it. Move and Adjust measure
+			// from that offset.
+			m_StartPosition = this.transform.localPosition + new Vector3(m_iRow * m_iWight * m_iCurPage, 0, 0);
 		}
 	}
 

@@ -74,13 +74,14 @@ public class TitleNetMsg : GameMsgHandler {
 
     void GainTitle(CMD_Net_Mes netData) {
         CMD_G_ActiveTitle tAct = Converter.Bytes2Struct<CMD_G_ActiveTitle>(netData.byteData);
-        // A title already held only has its remaining time refreshed. An iLeftTime of -1 keeps the
-        // stored time.
+        // A title already held only has its remaining time refreshed, counted from now. An iLeftTime
+        // of -1 keeps the stored time.
         if (PlayerData.MyData.hasData((int)PlayerData.MailType.TITLE, tAct.iTitleID))
         {
             G_TitleData tdata =(G_TitleData) PlayerData.MyData[(int)PlayerData.MailType.TITLE, tAct.iTitleID];
             if (tAct.iLeftTime != -1)
             {
+                tdata.ibTime = (int)Time.time;
                 tdata.iEffectiveTime = tAct.iLeftTime;
             }
             PlayerData.MyData[(int)PlayerData.MailType.TITLE, tAct.iTitleID] = tdata;

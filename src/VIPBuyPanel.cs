@@ -101,7 +101,12 @@ public class VIPBuyPanel : MasterWnd {
 
     void ClickOpen()
     {
-        // A lower grade is refused. The same grade is allowed and renews the membership.
+        // Nothing is selected until the first item has loaded. A lower grade is refused. The same
+        // grade is allowed and renews the membership.
+        if (m_cSelectedVIP == null)
+        {
+            return;
+        }
         if (m_cSelectedVIP.GetVipGrade() < VIPData.GetGrade())
         {
             Toast.Show("不能升级为低级VIP");

@@ -47,7 +47,7 @@ public class GridTests : Town
     }
 
     [Fact]
-    public void ToChildPage_goes_to_the_child_page_and_SetUpdate_lays_out_again_later()
+    public void ToChildPage_goes_to_the_child_page_and_SetUpdate_lays_out_again_later_on_that_page()
     {
         grid.ToChildPage(Find("Item5").transform);
         Assert.Equal(1, grid.GetCurPage());
@@ -61,8 +61,10 @@ public class GridTests : Town
         Wait(0.1f);
         Assert.Equal(1, grid.GetCurPage());
         Wait(0.2f);
-        Assert.Equal(0, grid.GetCurPage());
+        Assert.Equal(1, grid.GetCurPage());
         Assert.Equal(new Vector3(480, -120, 0), Find("ItemX").transform.localPosition);
+        grid.ToLeft();
+        Assert.Equal(0, GridX(), 1);
     }
 
     void Swipe(float dx, float seconds)

@@ -57,8 +57,10 @@ public class TitleTests : Town
 
         Receive(titles, CITY, CMD_GAME.SUB_G_ACTIVE_TITLE, 6, -1);
         Assert.Equal(7200, Data(6).iEffectiveTime);
+        Wait(2f);
         Receive(titles, CITY, CMD_GAME.SUB_G_ACTIVE_TITLE, 6, 60);
         Assert.Equal(60, Data(6).iEffectiveTime);
+        Assert.Equal((int)Time.time, Data(6).ibTime);
         Assert.Equal(new[] { 1, 2, 3, 6, 0 }, ((CMD_G_TitleList)PlayerData.GlobalData[TITLE]).iTitle.Take(5));
         Assert.Single(Scene.Dump().Split('\n'), line => line.Contains("GuideTitleWnd"));
         Assert.Single(Scene.Dump().Split('\n'), line => line.Contains("Toast"));
