@@ -63,8 +63,8 @@ public class MyGrid : MonoBehaviour
 				
 				// Calculate Position
 				_tempT.localPosition = new Vector3(
-                        (float)(i % m_iRow * m_iWight) + m_iRow * m_iWight * (m_iTotalPage - 1),
-						(float)(-(((i - (m_iRow *  m_iColumn * (m_iTotalPage - 1))) / m_iRow)) *  m_iHeight),
+                        i % m_iRow * m_iWight + m_iRow * m_iWight * (m_iTotalPage - 1),
+						-(((i - (m_iRow *  m_iColumn * (m_iTotalPage - 1))) / m_iRow)) *  m_iHeight,
 						_fOldZ);
 			}
 
@@ -107,15 +107,15 @@ public class MyGrid : MonoBehaviour
 	{
 
 		int _iTempPosition = (int)(m_StartPosition.x - this.transform.localPosition.x);
-		int _iHalf = m_iRow * m_iWight;
+		int _iPageWidth = m_iRow * m_iWight;
 
 		// Example with a page width of 240 and a drag of 300: page 1 with remainder 60. That is
 		// below 120, so the grid snaps back to page 1 through ++ and ToLeft.
-		m_iCurPage = _iTempPosition / _iHalf;
+		m_iCurPage = _iTempPosition / _iPageWidth;
 		
-		int _iTemp = _iTempPosition % _iHalf;
+		int _iTemp = _iTempPosition % _iPageWidth;
 
-		if (_iTemp > _iHalf / 2)
+		if (_iTemp > _iPageWidth / 2)
 		{
 			ToRight();
 		}
@@ -153,9 +153,7 @@ public class MyGrid : MonoBehaviour
 
 		// Works from the child's laid-out x. The grid must have been laid out already for the page
 		// to be right.
-		int _i = (int)transformParam.localPosition.x / (m_iWight * m_iRow);
-
-		m_iCurPage = _i;
+		m_iCurPage = (int)transformParam.localPosition.x / (m_iWight * m_iRow);
 
 		Move();
 	}

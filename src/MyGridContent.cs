@@ -35,7 +35,7 @@ public class MyGridContent : MonoBehaviour {
 		if (pressed == false)
 		{
 			//drag end
-			Vector3 _tempPosition = (Vector3)Input.touches[0].position;
+			Vector3 _tempPosition = Input.touches[0].position;
 			Vector3 _speed = GetSpeed(m_pressPosition, _tempPosition, m_pressTime, Time.realtimeSinceStartup);
 
 			if (_speed.x > 10)
@@ -54,7 +54,7 @@ public class MyGridContent : MonoBehaviour {
 		else
 		{
 			m_pressTime = Time.realtimeSinceStartup;
-			m_pressPosition = (Vector3)Input.touches[0].position;
+			m_pressPosition = Input.touches[0].position;
 		}
 	}
 
