@@ -16,7 +16,7 @@ public class UIWindow : MonoBehaviour
 	/// Open animation: scale 1 grows to 1.05 in 1/20 s, then settles back to 1. Close animation:
 	/// shrinks to 0.7 in 0.1 s, then the window is destroyed.
 	/// </summary>
-	const float minSacle = 1f, maxScale = 1.05f, delScale = 0.7f, tweenDura = 0.1f;
+	const float minScale = 1f, maxScale = 1.05f, delScale = 0.7f, tweenDura = 0.1f;
 	
 	public Transform Self;
 	Transform mTrans;
@@ -113,7 +113,7 @@ public class UIWindow : MonoBehaviour
 	}
 	
 	protected virtual void OnOpenAnimation() {
-		cachedTransform.localScale = Vector3.one * minSacle;
+		cachedTransform.localScale = Vector3.one * minScale;
 		TweenScale ts = TweenScale.Begin(base.gameObject, 1f / 20f, Vector3.one * maxScale);
 		ts.onFinished = OnScaleFinish;
 	}

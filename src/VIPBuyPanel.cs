@@ -136,23 +136,21 @@ public class VIPBuyPanel : MasterWnd {
 
         m_iVipGrade = item.GetVipGrade();
         m_lbPrivilegeInfo.text = VIPMain.GetVipPrivilegeDesc(m_iVipGrade);
-        
-        string name = item.GetVipName();
 
         m_lbVipName.text = UILabelEx.Format("{0}特权:",UILabelEx.Get(item.GetVipName()));
-        m_PriviNum.SetValue(VIPMain.GetVipRrivilegeCount(m_iVipGrade).ToString());
+        m_PriviNum.SetValue(VIPMain.GetVipPrivilegeCount(m_iVipGrade).ToString());
 
         m_slotGift.RemoveObj();
-        CMD_G_ItemData item1 = new CMD_G_ItemData();
+        CMD_G_ItemData gift = new CMD_G_ItemData();
         G_VipType type = new G_VipType();
         // A return of 0 is logged, and the gift slot is still filled from type.
         if (ScriptInfo.GetVipTypeInfo(m_iVipGrade, ref type) == 0)
         {
             Debug.LogError("error type = " + m_iVipGrade);
         }
-        item1.iID = type.iGiftID;
-        item1.iCount = 1;
-        m_slotGift.AddObj(item1);
+        gift.iID = type.iGiftID;
+        gift.iCount = 1;
+        m_slotGift.AddObj(gift);
     }
 
     public static void Open()
@@ -163,12 +161,12 @@ public class VIPBuyPanel : MasterWnd {
     void BuyVip()
     {
         //cost diamond
-        CMD_G_MasterData stMaterData = TownMain.GetMasterInfo();
+        CMD_G_MasterData stMasterData = TownMain.GetMasterInfo();
         G_VipType type = new G_VipType();
         ScriptInfo.GetVipTypeInfo(m_cSelectedVIP.GetVipGrade(), ref type);
         // iDiamod is stored as a negative cost, so its negation is the price. For example, -500
         // means 500 diamonds are needed.
-        if (-type.iDiamod > stMaterData.iDiamond)
+        if (-type.iDiamod > stMasterData.iDiamond)
         {
             VIPLackDiamondPanel.Create();
             return;

@@ -20,7 +20,7 @@ public class VIPMain
         return GetVipType(grade).cPrivilegeDesc;
     }
 
-    public static int GetVipRrivilegeCount(int grade)
+    public static int GetVipPrivilegeCount(int grade)
     {
         return GetVipType(grade).iPrivilegeCount;
     }
