@@ -1,5 +1,3 @@
-using System;
-using System.Text;
 using UnityEngine;
 
 /// <summary>
@@ -101,9 +99,9 @@ public class TitleNetMsg : GameMsgHandler {
             }
             G_MasterTitle stTitle = new G_MasterTitle();
             ScriptInfo.G_GetMasterTitle(tdata.iTitleID, ref stTitle);
-            string strError = UILabelEx.Format("获得头衔:[2dcf22]{0}[-]", UILabelEx.Get(ChatInput.BytesToString(stTitle.cName)));
-            Toast.Show(strError, null, "DynamicPrefabs/UIToast/Toast");
-            ChatMessage.SetStringToSystem(strError, true);
+            string strMessage = UILabelEx.Format("获得头衔:[2dcf22]{0}[-]", UILabelEx.Get(ChatInput.BytesToString(stTitle.cName)));
+            Toast.Show(strMessage, null, "DynamicPrefabs/UIToast/Toast");
+            ChatMessage.SetStringToSystem(strMessage, true);
         }
 
         // Relies on LoadTitleList having stored a CMD_G_TitleList under TITLE before any GainTitle
@@ -138,7 +136,6 @@ public class TitleNetMsg : GameMsgHandler {
         }
         G_MasterTitle stTitle = new G_MasterTitle();
         ScriptInfo.G_GetMasterTitle(tSuc.iTitleID, ref stTitle);
-        string title = Encoding.UTF8.GetString(stTitle.cName);
         if (tSuc.iType == (int)ENUM_SetTitle.EST_USE_NOW)
         {
             // When no title was worn, the new one stands in as the "previous" one. It is then
@@ -167,16 +164,16 @@ public class TitleNetMsg : GameMsgHandler {
             G_TitleData tuse =  (G_TitleData)PlayerData.MyData[(int)PlayerData.MailType.TITLE, tSuc.iTitleID];
             tuse.bIsUse = true;
             
-            TitleItem item1;
-            if (!tWnd.ItemMap.TryGetValue(tuse.iTitleID, out item1))
+            TitleItem useItem;
+            if (!tWnd.ItemMap.TryGetValue(tuse.iTitleID, out useItem))
             {
                 return;
             }
-            item1.lbTitleName.text = "[0068E9]" + ChatInput.BytesToString(stTitle.cName) + "[-]";
+            useItem.lbTitleName.text = "[0068E9]" + ChatInput.BytesToString(stTitle.cName) + "[-]";
             Vector3 offset = new Vector3(5.0f, 10.0f, -1.0f);
             int layer = 0;
             bool isSound = false;
-            GlobalMethod.CreateEffectAnimation(item1.gameObject, "DynamicPrefabs/UIEffects/ui_5036", "5036_", offset, layer, isSound);
+            GlobalMethod.CreateEffectAnimation(useItem.gameObject, "DynamicPrefabs/UIEffects/ui_5036", "5036_", offset, layer, isSound);
             tWnd.SetButtonEnable(TitleItem.TitleState.TITLE_USED);
 
             tWnd.ChangeUseSprite(tuse);
