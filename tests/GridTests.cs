@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// J5, J6, J7: the scene's grid holds Item0..Item9 in pages of 2 x 2 cells of 120, so three pages
+/// The hit test, the paged grid and the swipe: the scene's grid holds Item0..Item9 in pages of 2 x 2 cells of 120, so three pages
 /// 240 wide; the hit-test sprite's parent is the screen's bottom-left corner.
 /// </summary>
 public class GridTests : Town

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J1, J3 and the message dispatch, over a connection to a server on loopback; J11.</summary>
+/// <summary>One-key harvest, the VIP gift and the message dispatch, over a connection to a server on loopback; the protocol codes.</summary>
 public class NetTests : Town
 {
     const CMD_GAME VIP = CMD_GAME.MAIN_G_VIP_EVENT_CITY;

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// J8: title messages through TitleNetMsg's own dispatch. On entry the player holds title 1 (in use)
+/// Title messages through TitleNetMsg's own dispatch. On entry the player holds title 1 (in use)
 /// and title 2, and lists titles 1, 2 and 3.
 /// </summary>
 public class TitleTests : Town

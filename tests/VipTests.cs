@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J2 (the VIP button) and J10 (the purchase panel and its popups).</summary>
+/// <summary>The VIP button, and the purchase panel with its popups.</summary>
 public class VipTests : Town
 {
     void SetVip(int grade)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J4 (one master window at a time) and J9 (popup windows).</summary>
+/// <summary>One master window at a time, and the popup windows.</summary>
 public class WindowTests : Town
 {
     [Fact]
